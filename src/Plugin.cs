@@ -2149,6 +2149,37 @@ namespace CardLoaderMod
 
 
         }
+        void Pig()
+        {
+
+            List<CardMetaCategory> list1 = new List<CardMetaCategory>();
+            list1.Add(CardMetaCategory.ChoiceNode);
+
+            byte[] PortraitTex = File.ReadAllBytes(Path.Combine(Info.Location.Replace("Minecards.dll", ""), "Artwork/Pig.png"));
+            Texture2D PortraitTexture = new Texture2D(2, 2);
+            ImageConversion.LoadImage(PortraitTexture, PortraitTex);
+
+            byte[] portraitEmissionTex = File.ReadAllBytes(Path.Combine(Info.Location.Replace("Minecards.dll", ""), "Artwork/EPig.png"));
+            Texture2D PortraitEmissionTexture = new Texture2D(2, 2);
+            ImageConversion.LoadImage(PortraitEmissionTexture, portraitEmissionTex);
+
+            List<Ability> abilities = new List<Ability>();
+
+            List<Tribe> tribes = new List<Tribe>();
+            tribes.Add(Tribe.Insect);
+
+            List<CardAppearanceBehaviour.Appearance> appearanceBehaviours = new List<CardAppearanceBehaviour.Appearance>();
+            if (p.Background == true)
+            {
+                appearanceBehaviours.Add(OverworldBackground.CustomAppearance);
+            }
+            _ = NewCard.Add("Pig", "Pig", 0, 2, list1, CardComplexity.Simple, CardTemple.Nature, "THE HUMBLE PIG. IT WANDERS THE MEADOWS WITHOUT A CARE.",
+                false, 0, 1, 0, null,
+                 SpecialStatIcon.None, null, null, null, abilities, null, null, null, null, null, null, false, false,
+                 appearanceBehaviours, PortraitTexture, null, null, null, PortraitEmissionTexture, null, null);
+
+
+        }
         /// <summary>
         /// This field initializer runs when the instance is constructed, before Awake, so PatchAll
         /// at the top of Awake always has an instance to use.
