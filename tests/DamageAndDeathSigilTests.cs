@@ -70,9 +70,10 @@ namespace Minecards.Tests
         [Fact]
         public void Mine_leaves_a_card_that_can_be_sacrificed_where_it_is()
         {
-            Place("Steve", 0);
+            PlayableCard steve = Place("Steve", 0);
             PlayableCard golem = Place("Golem", 0, player: false);
             Attack(0, byPlayer: true);
+            Assert.NotNull(steve.GetComponent<Plugin.Mine>());
             Assert.Empty(PlayerHand.Instance.CardsInHand);
             Assert.Same(golem, Slot(0, player: false).Card);
         }
@@ -150,6 +151,7 @@ namespace Minecards.Tests
         {
             PlayableCard slime = Place("BigSlime", 1);
             Run(slime.Die(true));
+            Assert.NotNull(slime.GetComponent<Plugin.Splitting>());
             Assert.All(BoardManager.Instance.playerSlots, slot => Assert.Null(slot.Card));
         }
     }

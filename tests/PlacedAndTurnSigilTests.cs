@@ -44,14 +44,18 @@ namespace Minecards.Tests
         }
 
         [Fact]
-        public void Momentum_blocked_on_both_sides_stays_without_a_bonus()
+        public void Momentum_blocked_on_both_sides_stays_without_a_bonus_then_goes_left_once_freed()
         {
-            Place("Golem", 0);
+            PlayableCard golem = Place("Golem", 0);
             Place("Golem", 2);
             PlayableCard vindicator = Place("Vindicator", 1);
             EndTurn();
             Assert.Same(vindicator, Slot(1).Card);
             Assert.Equal(1, vindicator.Attack);
+            Run(golem.Die(false));
+            EndTurn();
+            Assert.Same(vindicator, Slot(0).Card);
+            Assert.Equal(2, vindicator.Attack);
         }
 
         [Fact]
