@@ -215,8 +215,7 @@ namespace CardLoaderMod
             {
                 CardSlot onLeft = BoardManager.Instance.GetAdjacent(base.Card.slot, true);
                 CardSlot onRight = BoardManager.Instance.GetAdjacent(base.Card.slot, false);
-                // One modification object is shared by both neighbours. Its healthAdjustment is
-                // set again before each use.
+                // Each neighbour gets a modification object of its own.
                 CardModificationInfo mod = new CardModificationInfo();
 
                 // Only neighbours carrying Crystal Conjurer are healed. Other adjacent cards are
@@ -240,6 +239,7 @@ namespace CardLoaderMod
                     }
                 }
 
+                mod = new CardModificationInfo();
                 if (onLeft != null && onLeft.Card != null && onLeft.Card.HasAbility(CrystalConjurer.ability))
                 {
                     mod.healthAdjustment = 2;

@@ -138,6 +138,18 @@ namespace Minecards.Tests
         }
 
         [Fact]
+        public void Healer_between_two_Crystal_Conjurers_heals_each_by_its_own_missing_health()
+        {
+            PlayableCard left = Place("EnderDragon", 0);
+            PlayableCard right = Place("EnderDragon", 2);
+            Run(left.TakeDamage(1, null));
+            Run(right.TakeDamage(3, null));
+            EndTurn();
+            Assert.Equal((10, 11), (left.Health, left.MaxHealth));
+            Assert.Equal((11, 14), (right.Health, right.MaxHealth));
+        }
+
+        [Fact]
         public void Draw_Vex_draws_a_Vex_into_the_hand_when_placed()
         {
             Place("Evoker", 0);
