@@ -13,11 +13,9 @@ namespace Minecards.Tests
     /// </summary>
     public abstract class Game
     {
-        private static readonly Plugin plugin;
-
         static Game()
         {
-            plugin = new GameObject("Minecards").AddComponent<Plugin>();
+            new GameObject("Minecards").AddComponent<Plugin>();
         }
 
         protected Game()
