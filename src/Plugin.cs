@@ -223,18 +223,18 @@ namespace CardLoaderMod
                 if (onRight != null && onRight.Card != null && onRight.Card.HasAbility(CrystalConjurer.ability))
                 {
                     mod.healthAdjustment = 2;
-                    // The heal is capped at the missing health. Missing 3 or more gives +2,
+                    // The heal is capped at the missing health. Missing 2 or more gives +2,
                     // missing exactly 1 gives +1, and a card at full health is left unchanged.
                     if (onRight.Card.MaxHealth - onRight.Card.Health > 1)
                     {
                         mod.healthAdjustment = 2;
-                        onRight.Card.AddTemporaryMod(mod);
+                        onRight.Card.HealDamage(mod.healthAdjustment);
                         onRight.Card.RenderCard();
                     }
-                    if (onRight.Card.MaxHealth - onRight.Card.Health == 1)
+                    else if (onRight.Card.MaxHealth - onRight.Card.Health == 1)
                     {
                         mod.healthAdjustment = 1;
-                        onRight.Card.AddTemporaryMod(mod);
+                        onRight.Card.HealDamage(mod.healthAdjustment);
                         onRight.Card.RenderCard();
                     }
                 }
@@ -246,13 +246,13 @@ namespace CardLoaderMod
                     if (onLeft.Card.MaxHealth - onLeft.Card.Health > 1)
                     {
                         mod.healthAdjustment = 2;
-                        onLeft.Card.AddTemporaryMod(mod);
+                        onLeft.Card.HealDamage(mod.healthAdjustment);
                         onLeft.Card.RenderCard();
                     }
-                    if (onLeft.Card.MaxHealth - onLeft.Card.Health == 1)
+                    else if (onLeft.Card.MaxHealth - onLeft.Card.Health == 1)
                     {
                         mod.healthAdjustment = 1;
-                        onLeft.Card.AddTemporaryMod(mod);
+                        onLeft.Card.HealDamage(mod.healthAdjustment);
                         onLeft.Card.RenderCard();
                     }
                 }

@@ -123,7 +123,7 @@ namespace Minecards.Tests
             PlayableCard dragon = Place("EnderDragon", 0);
             Run(dragon.TakeDamage(3, null));
             EndTurn();
-            Assert.Equal(9, dragon.Health);
+            Assert.Equal((9, 10), (dragon.Health, dragon.MaxHealth));
         }
 
         [Fact]
@@ -134,7 +134,7 @@ namespace Minecards.Tests
             Assert.Equal(10, dragon.Health);
             Run(dragon.TakeDamage(1, null));
             EndTurn();
-            Assert.Equal(10, dragon.Health);
+            Assert.Equal((10, 10), (dragon.Health, dragon.MaxHealth));
         }
 
         [Fact]
@@ -145,8 +145,8 @@ namespace Minecards.Tests
             Run(left.TakeDamage(1, null));
             Run(right.TakeDamage(3, null));
             EndTurn();
-            Assert.Equal((10, 11), (left.Health, left.MaxHealth));
-            Assert.Equal((11, 14), (right.Health, right.MaxHealth));
+            Assert.Equal((10, 10), (left.Health, left.MaxHealth));
+            Assert.Equal((10, 10), (right.Health, right.MaxHealth));
         }
 
         [Fact]
