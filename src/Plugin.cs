@@ -294,21 +294,21 @@ namespace CardLoaderMod
             protected bool movingLeft = false;
             protected virtual IEnumerator DoStrafe(CardSlot toLeft, CardSlot toRight)
             {
-                bool flag = toLeft != null && toLeft.Card == null;
-                bool flag2 = toRight != null && toRight.Card == null;
+                bool toLeftValid = toLeft != null && toLeft.Card == null;
+                bool toRightValid = toRight != null && toRight.Card == null;
                 // The card reverses when the way ahead is blocked. The left check runs first, then
                 // the right. If both sides are blocked, movingLeft ends up true and the
                 // destination is invalid, so the card stays put.
-                if (movingLeft && !flag)
+                if (movingLeft && !toLeftValid)
                 {
                     movingLeft = false;
                 }
-                if (!movingLeft && !flag2)
+                if (!movingLeft && !toRightValid)
                 {
                     movingLeft = true;
                 }
                 CardSlot destination = (movingLeft ? toLeft : toRight);
-                bool destinationValid = movingLeft ? flag : flag2;
+                bool destinationValid = movingLeft ? toLeftValid : toRightValid;
                 yield return StartCoroutine(this.MoveToSlot(destination, destinationValid));
                 if (destination != null & destinationValid)
                 {
@@ -389,8 +389,8 @@ namespace CardLoaderMod
                     CardSlot toDestination = playerslots[randSlot];
                     // The move happens only if the chosen slot is empty. Picking an occupied slot,
                     // including the card's own slot, means no teleport that turn.
-                    bool flag = toDestination != null && toDestination.Card == null;
-                    if (playerslots[randSlot] != null & flag)
+                    bool toDestinationValid = toDestination != null && toDestination.Card == null;
+                    if (playerslots[randSlot] != null & toDestinationValid)
                     {
                         Singleton<ViewManager>.Instance.SwitchToView(View.Board, false, true);
                         yield return new WaitForSeconds(0.1f);
@@ -430,8 +430,8 @@ namespace CardLoaderMod
                 bool toLeftValid = toLeft != null && toLeft.Card == null;
                 bool toRightValid = toRight != null && toRight.Card == null;
                 // These flags are true only when exactly one neighbour is free.
-                bool rightNotValid = toLeftValid && !toRightValid;
-                bool leftNotValid = toRightValid && !toLeftValid;
+                bool onlyLeftValid = toLeftValid && !toRightValid;
+                bool onlyRightValid = toRightValid && !toLeftValid;
 
                 yield return base.PreSuccessfulTriggerSequence();
                 if (toLeftValid)
@@ -447,7 +447,7 @@ namespace CardLoaderMod
                 // With only one free side, a second copy goes into the dying card's own slot, so
                 // the split still yields two cards. Example: the left slot is free and the right
                 // is occupied, so one card spawns on the left and one in the original slot.
-                if (rightNotValid | leftNotValid)
+                if (onlyLeftValid | onlyRightValid)
                 {
                     yield return new WaitForSeconds(0.1f);
                     yield return SpawnCardOnSlot(base.Card.slot);
@@ -1085,8 +1085,8 @@ namespace CardLoaderMod
             for (int i = 0; i < 8; i++)
             {
 
-                List<CardMetaCategory> list1 = new List<CardMetaCategory>();
-                list1.Add(CardMetaCategory.Rare);
+                List<CardMetaCategory> metaCategories = new List<CardMetaCategory>();
+                metaCategories.Add(CardMetaCategory.Rare);
 
 
                 // The same three images are re-read for each of the eight books, so every book
@@ -1150,7 +1150,7 @@ namespace CardLoaderMod
                 // Background config switch.
                 appearanceBehaviours.Add(BookBackground.CustomAppearance);
 
-                _ = NewCard.Add("Book" + i.ToString(), "Enchanted Book", 0, 1, list1, CardComplexity.Simple, CardTemple.Nature, "The enchanted book, although unplayable, it carries powerful enchantments for your cards.",
+                _ = NewCard.Add("Book" + i.ToString(), "Enchanted Book", 0, 1, metaCategories, CardComplexity.Simple, CardTemple.Nature, "The enchanted book, although unplayable, it carries powerful enchantments for your cards.",
                     false, 4, 10, 6, gems,
                     SpecialStatIcon.None, null, null, null, abilities, null, null, null, null, null, null, false, false,
                     appearanceBehaviours, PortraitTexture, null, null, null, PortraitEmissionTexture, null, DecalTextures);
@@ -1159,8 +1159,8 @@ namespace CardLoaderMod
         void Blaze()
         {
 
-            List<CardMetaCategory> list1 = new List<CardMetaCategory>();
-            list1.Add(CardMetaCategory.TraderOffer);
+            List<CardMetaCategory> metaCategories = new List<CardMetaCategory>();
+            metaCategories.Add(CardMetaCategory.TraderOffer);
 
             byte[] PortraitTex = File.ReadAllBytes(Path.Combine(Info.Location.Replace("Minecards.dll", ""), "Artwork/Blaze.png"));
             Texture2D PortraitTexture = new Texture2D(2, 2);
@@ -1182,7 +1182,7 @@ namespace CardLoaderMod
             {
                 appearanceBehaviours.Add(NetherBackground.CustomAppearance);
             }
-            _ = NewCard.Add("Blaze", "Blaze", 2, 1, list1, CardComplexity.Simple, CardTemple.Nature, "The ever-burning blaze. A trapped soul within the walls of hell, unleashing its final malice before death.",
+            _ = NewCard.Add("Blaze", "Blaze", 2, 1, metaCategories, CardComplexity.Simple, CardTemple.Nature, "The ever-burning blaze. A trapped soul within the walls of hell, unleashing its final malice before death.",
                 false, 0, 5, 0, null,
                  SpecialStatIcon.None, null, null, null, abilities, null, null, null, null, null, null, false, false,
                  appearanceBehaviours, PortraitTexture, null, null, null, PortraitEmissionTexture, null, null);
@@ -1191,9 +1191,9 @@ namespace CardLoaderMod
         void Creeper()
         {
 
-            List<CardMetaCategory> list1 = new List<CardMetaCategory>();
-            list1.Add(CardMetaCategory.ChoiceNode);
-            list1.Add(CardMetaCategory.Rare);
+            List<CardMetaCategory> metaCategories = new List<CardMetaCategory>();
+            metaCategories.Add(CardMetaCategory.ChoiceNode);
+            metaCategories.Add(CardMetaCategory.Rare);
 
             byte[] PortraitTex = File.ReadAllBytes(Path.Combine(Info.Location.Replace("Minecards.dll", ""), "Artwork/Creeper.png"));
             Texture2D PortraitTexture = new Texture2D(2, 2);
@@ -1215,7 +1215,7 @@ namespace CardLoaderMod
             {
                 appearanceBehaviours.Add(OverworldBackground.CustomAppearance);
             }
-            _ = NewCard.Add("Creeper", "Creeper", 1, 1, list1, CardComplexity.Simple, CardTemple.Nature, "THE GHOULISH CREEPER. BEHIND IT'S FROWNING FEATURES ARE VOLATILE INSIDES.",
+            _ = NewCard.Add("Creeper", "Creeper", 1, 1, metaCategories, CardComplexity.Simple, CardTemple.Nature, "THE GHOULISH CREEPER. BEHIND IT'S FROWNING FEATURES ARE VOLATILE INSIDES.",
                 false, 1, 0, 0, null,
                  SpecialStatIcon.None, null, null, null, abilities, null, null, null, null, null, null, false, false,
                  appearanceBehaviours, PortraitTexture, null, null, null, PortraitEmissionTexture, null, null);
@@ -1228,7 +1228,7 @@ namespace CardLoaderMod
             // The empty meta category list keeps Crystal out of choice and trader pools, so it
             // appears only when Crystal Conjurer spawns it. Its internal name must stay "Crystal"
             // to match that lookup.
-            List<CardMetaCategory> list1 = new List<CardMetaCategory>();
+            List<CardMetaCategory> metaCategories = new List<CardMetaCategory>();
 
             byte[] PortraitTex = File.ReadAllBytes(Path.Combine(Info.Location.Replace("Minecards.dll", ""), "Artwork/Crystal.png"));
             Texture2D PortraitTexture = new Texture2D(2, 2);
@@ -1251,7 +1251,7 @@ namespace CardLoaderMod
             // The Terrain trait is added only to this card.
             specialtraits.Add(Trait.Terrain);
 
-            _ = NewCard.Add("Crystal", "Crystal", 0, 1, list1, CardComplexity.Simple, CardTemple.Nature, "THE GHOULISH CREEPER. BEHIND IT'S FROWNING FEATURES ARE VOLATILE INSIDES.",
+            _ = NewCard.Add("Crystal", "Crystal", 0, 1, metaCategories, CardComplexity.Simple, CardTemple.Nature, "THE GHOULISH CREEPER. BEHIND IT'S FROWNING FEATURES ARE VOLATILE INSIDES.",
                 false, 0, 0, 0, null,
                  SpecialStatIcon.None, null, specialtraits, null, abilities, null, null, null, null, null, null, false, false,
                  appearanceBehaviours, PortraitTexture, null, null, null, null, null, null);
@@ -1260,9 +1260,9 @@ namespace CardLoaderMod
         void Drowned()
         {
 
-            List<CardMetaCategory> list1 = new List<CardMetaCategory>();
-            list1.Add(CardMetaCategory.ChoiceNode);
-            list1.Add(CardMetaCategory.Rare);
+            List<CardMetaCategory> metaCategories = new List<CardMetaCategory>();
+            metaCategories.Add(CardMetaCategory.ChoiceNode);
+            metaCategories.Add(CardMetaCategory.Rare);
 
             byte[] PortraitTex = File.ReadAllBytes(Path.Combine(Info.Location.Replace("Minecards.dll", ""), "Artwork/Drowned.png"));
             Texture2D PortraitTexture = new Texture2D(2, 2);
@@ -1284,7 +1284,7 @@ namespace CardLoaderMod
             {
                 appearanceBehaviours.Add(OverworldBackground.CustomAppearance);
             }
-            _ = NewCard.Add("Drowned", "Drowned", 2, 1, list1, CardComplexity.Simple, CardTemple.Nature, "THE SEABOUND DROWNED. IT EMERGES FROM THE WATER TO IMPALE ITS PREY. ",
+            _ = NewCard.Add("Drowned", "Drowned", 2, 1, metaCategories, CardComplexity.Simple, CardTemple.Nature, "THE SEABOUND DROWNED. IT EMERGES FROM THE WATER TO IMPALE ITS PREY. ",
                 false, 2, 0, 0, null,
                  SpecialStatIcon.None, null, null, null, abilities, null, null, null, null, null, null, false, false,
                  appearanceBehaviours, PortraitTexture, null, null, null, PortraitEmissionTexture, null, null);
@@ -1294,8 +1294,8 @@ namespace CardLoaderMod
         void EnderDragon()
         {
 
-            List<CardMetaCategory> list1 = new List<CardMetaCategory>();
-            list1.Add(CardMetaCategory.TraderOffer);
+            List<CardMetaCategory> metaCategories = new List<CardMetaCategory>();
+            metaCategories.Add(CardMetaCategory.TraderOffer);
 
 
             byte[] PortraitTex = File.ReadAllBytes(Path.Combine(Info.Location.Replace("Minecards.dll", ""), "Artwork/EnderDragon.png"));
@@ -1318,7 +1318,7 @@ namespace CardLoaderMod
             {
                 appearanceBehaviours.Add(EndBackground.CustomAppearance);
             }
-            _ = NewCard.Add("EnderDragon", "Ender Dragon", 4, 10, list1, CardComplexity.Simple, CardTemple.Nature, "THE GODLIKE ENDERDRAGON. KEEPER OF AN ENTIRE REALM GUARDED BY ITS MAGICAL TOWERS.",
+            _ = NewCard.Add("EnderDragon", "Ender Dragon", 4, 10, metaCategories, CardComplexity.Simple, CardTemple.Nature, "THE GODLIKE ENDERDRAGON. KEEPER OF AN ENTIRE REALM GUARDED BY ITS MAGICAL TOWERS.",
                 false, 4, 0, 0, null,
                  SpecialStatIcon.None, null, null, null, abilities, null, null, null, null, null, null, false, false,
                  appearanceBehaviours, PortraitTexture, null, null, null, PortraitEmissionTexture, null, null);
@@ -1328,9 +1328,9 @@ namespace CardLoaderMod
         void Enderman()
         {
 
-            List<CardMetaCategory> list1 = new List<CardMetaCategory>();
-            list1.Add(CardMetaCategory.ChoiceNode);
-            list1.Add(CardMetaCategory.Rare);
+            List<CardMetaCategory> metaCategories = new List<CardMetaCategory>();
+            metaCategories.Add(CardMetaCategory.ChoiceNode);
+            metaCategories.Add(CardMetaCategory.Rare);
 
             byte[] PortraitTex = File.ReadAllBytes(Path.Combine(Info.Location.Replace("Minecards.dll", ""), "Artwork/Enderman.png"));
             Texture2D PortraitTexture = new Texture2D(2, 2);
@@ -1351,7 +1351,7 @@ namespace CardLoaderMod
             {
                 appearanceBehaviours.Add(EndBackground.CustomAppearance);
             }
-            _ = NewCard.Add("Enderman", "Enderman", 2, 4, list1, CardComplexity.Simple, CardTemple.Nature, "THE INEXPLICABLE ENDERMAN, TRAVERSING DIMENSIONS UNKNOWN AND INCOMPREHENSIBLE TO MOST.",
+            _ = NewCard.Add("Enderman", "Enderman", 2, 4, metaCategories, CardComplexity.Simple, CardTemple.Nature, "THE INEXPLICABLE ENDERMAN, TRAVERSING DIMENSIONS UNKNOWN AND INCOMPREHENSIBLE TO MOST.",
                 false, 2, 0, 0, null,
                  SpecialStatIcon.None, null, null, null, abilities, null, null, null, null, null, null, false, false,
                  appearanceBehaviours, PortraitTexture, null, null, null, PortraitEmissionTexture, null, null);
@@ -1361,9 +1361,9 @@ namespace CardLoaderMod
         void Evoker()
         {
 
-            List<CardMetaCategory> list1 = new List<CardMetaCategory>();
-            list1.Add(CardMetaCategory.ChoiceNode);
-            list1.Add(CardMetaCategory.Rare);
+            List<CardMetaCategory> metaCategories = new List<CardMetaCategory>();
+            metaCategories.Add(CardMetaCategory.ChoiceNode);
+            metaCategories.Add(CardMetaCategory.Rare);
 
             byte[] PortraitTex = File.ReadAllBytes(Path.Combine(Info.Location.Replace("Minecards.dll", ""), "Artwork/Evoker.png"));
             Texture2D PortraitTexture = new Texture2D(2, 2);
@@ -1384,7 +1384,7 @@ namespace CardLoaderMod
             {
                 appearanceBehaviours.Add(PillagerBackground.CustomAppearance);
             }
-            _ = NewCard.Add("Evoker", "Evoker", 3, 5, list1, CardComplexity.Simple, CardTemple.Nature, "THE ENIGMATIC EVOKER, WISE IN MAGIC... BOTH ARCANE AND ACCURSED.",
+            _ = NewCard.Add("Evoker", "Evoker", 3, 5, metaCategories, CardComplexity.Simple, CardTemple.Nature, "THE ENIGMATIC EVOKER, WISE IN MAGIC... BOTH ARCANE AND ACCURSED.",
                 false, 3, 0, 0, null,
                  SpecialStatIcon.None, null, null, null, abilities, null, null, null, null, null, null, false, false,
                  appearanceBehaviours, PortraitTexture, null, null, null, PortraitEmissionTexture, null, null);
@@ -1394,8 +1394,8 @@ namespace CardLoaderMod
         void Ghast()
         {
 
-            List<CardMetaCategory> list1 = new List<CardMetaCategory>();
-            list1.Add(CardMetaCategory.TraderOffer);
+            List<CardMetaCategory> metaCategories = new List<CardMetaCategory>();
+            metaCategories.Add(CardMetaCategory.TraderOffer);
 
             byte[] PortraitTex = File.ReadAllBytes(Path.Combine(Info.Location.Replace("Minecards.dll", ""), "Artwork/Ghast.png"));
             Texture2D PortraitTexture = new Texture2D(2, 2);
@@ -1418,7 +1418,7 @@ namespace CardLoaderMod
             {
                 appearanceBehaviours.Add(NetherBackground.CustomAppearance);
             }
-            _ = NewCard.Add("Ghast", "Ghast", 2, 2, list1, CardComplexity.Simple, CardTemple.Nature, "The wheeping ghast. Its cries echo throughout the nether, directly into its victims nightmares. ",
+            _ = NewCard.Add("Ghast", "Ghast", 2, 2, metaCategories, CardComplexity.Simple, CardTemple.Nature, "The wheeping ghast. Its cries echo throughout the nether, directly into its victims nightmares. ",
                 false, 1, 0, 0, null,
                  SpecialStatIcon.None, null, null, null, abilities, null, null, null, null, null, null, false, false,
                  appearanceBehaviours, PortraitTexture, null, null, null, PortraitEmissionTexture, null, null);
@@ -1428,9 +1428,9 @@ namespace CardLoaderMod
         void Golem()
         {
 
-            List<CardMetaCategory> list1 = new List<CardMetaCategory>();
-            list1.Add(CardMetaCategory.ChoiceNode);
-            list1.Add(CardMetaCategory.Rare);
+            List<CardMetaCategory> metaCategories = new List<CardMetaCategory>();
+            metaCategories.Add(CardMetaCategory.ChoiceNode);
+            metaCategories.Add(CardMetaCategory.Rare);
 
             byte[] PortraitTex = File.ReadAllBytes(Path.Combine(Info.Location.Replace("Minecards.dll", ""), "Artwork/Golem.png"));
             Texture2D PortraitTexture = new Texture2D(2, 2);
@@ -1451,7 +1451,7 @@ namespace CardLoaderMod
             {
                 appearanceBehaviours.Add(OverworldBackground.CustomAppearance);
             }
-            _ = NewCard.Add("Golem", "Iron Golem", 2, 8, list1, CardComplexity.Simple, CardTemple.Nature, "THE STURDY IRON GOLEM. BEHIND IT'S WROUGHT HIDE IS A HEART OF GOLD.",
+            _ = NewCard.Add("Golem", "Iron Golem", 2, 8, metaCategories, CardComplexity.Simple, CardTemple.Nature, "THE STURDY IRON GOLEM. BEHIND IT'S WROUGHT HIDE IS A HEART OF GOLD.",
                 false, 3, 0, 0, null,
                  SpecialStatIcon.None, null, null, null, abilities, null, null, null, null, null, null, false, false,
                  appearanceBehaviours, PortraitTexture, null, null, null, PortraitEmissionTexture, null, null);
@@ -1461,9 +1461,9 @@ namespace CardLoaderMod
         void Phantom()
         {
 
-            List<CardMetaCategory> list1 = new List<CardMetaCategory>();
-            list1.Add(CardMetaCategory.ChoiceNode);
-            list1.Add(CardMetaCategory.Rare);
+            List<CardMetaCategory> metaCategories = new List<CardMetaCategory>();
+            metaCategories.Add(CardMetaCategory.ChoiceNode);
+            metaCategories.Add(CardMetaCategory.Rare);
 
             byte[] PortraitTex = File.ReadAllBytes(Path.Combine(Info.Location.Replace("Minecards.dll", ""), "Artwork/Phantom.png"));
             Texture2D PortraitTexture = new Texture2D(2, 2);
@@ -1485,7 +1485,7 @@ namespace CardLoaderMod
             {
                 appearanceBehaviours.Add(OverworldBackground.CustomAppearance);
             }
-            _ = NewCard.Add("Phantom", "Phantom", 2, 2, list1, CardComplexity.Simple, CardTemple.Nature, "THE TENACIOUS PHANTOM - A RECURRING PEST TO THE SLEEPLESS TRAVELLER.",
+            _ = NewCard.Add("Phantom", "Phantom", 2, 2, metaCategories, CardComplexity.Simple, CardTemple.Nature, "THE TENACIOUS PHANTOM - A RECURRING PEST TO THE SLEEPLESS TRAVELLER.",
                 false, 0, 5, 0, null,
                  SpecialStatIcon.None, null, null, null, abilities, null, null, null, null, null, null, false, false,
                  appearanceBehaviours, PortraitTexture, null, null, null, PortraitEmissionTexture, null, null);
@@ -1495,8 +1495,8 @@ namespace CardLoaderMod
         void Piglin()
         {
 
-            List<CardMetaCategory> list1 = new List<CardMetaCategory>();
-            list1.Add(CardMetaCategory.TraderOffer);
+            List<CardMetaCategory> metaCategories = new List<CardMetaCategory>();
+            metaCategories.Add(CardMetaCategory.TraderOffer);
 
             byte[] PortraitTex = File.ReadAllBytes(Path.Combine(Info.Location.Replace("Minecards.dll", ""), "Artwork/Piglin.png"));
             Texture2D PortraitTexture = new Texture2D(2, 2);
@@ -1517,7 +1517,7 @@ namespace CardLoaderMod
             {
                 appearanceBehaviours.Add(NetherBackground.CustomAppearance);
             }
-            _ = NewCard.Add("Piglin", "Piglin", 2, 4, list1, CardComplexity.Simple, CardTemple.Nature, "The selfish piglin. Its greedy gaze seeks gold, yet only finds targets.",
+            _ = NewCard.Add("Piglin", "Piglin", 2, 4, metaCategories, CardComplexity.Simple, CardTemple.Nature, "The selfish piglin. Its greedy gaze seeks gold, yet only finds targets.",
                 false, 2, 0, 0, null,
                  SpecialStatIcon.None, null, null, null, abilities, null, null, null, null, null, null, false, false,
                  appearanceBehaviours, PortraitTexture, null, null, null, PortraitEmissionTexture, null, null);
@@ -1526,8 +1526,8 @@ namespace CardLoaderMod
         }
         void PiglinBrute()
         {
-            List<CardMetaCategory> list1 = new List<CardMetaCategory>();
-            list1.Add(CardMetaCategory.TraderOffer);
+            List<CardMetaCategory> metaCategories = new List<CardMetaCategory>();
+            metaCategories.Add(CardMetaCategory.TraderOffer);
 
             byte[] PortraitTex = File.ReadAllBytes(Path.Combine(Info.Location.Replace("Minecards.dll", ""), "Artwork/Brute.png"));
             Texture2D PortraitTexture = new Texture2D(2, 2);
@@ -1550,7 +1550,7 @@ namespace CardLoaderMod
             {
                 appearanceBehaviours.Add(NetherBackground.CustomAppearance);
             }
-            _ = NewCard.Add("PiglinBrute", "Piglin Brute", 2, 5, list1, CardComplexity.Simple, CardTemple.Nature, "The hardened pigil brute. It cares not for what is in its way as it swings its axe wildly.",
+            _ = NewCard.Add("PiglinBrute", "Piglin Brute", 2, 5, metaCategories, CardComplexity.Simple, CardTemple.Nature, "The hardened pigil brute. It cares not for what is in its way as it swings its axe wildly.",
                 false, 3, 0, 0, null,
                  SpecialStatIcon.None, null, null, null, abilities, null, null, null, null, null, null, false, false,
                  appearanceBehaviours, PortraitTexture, null, null, null, PortraitEmissionTexture, null, null);
@@ -1560,9 +1560,9 @@ namespace CardLoaderMod
         void Pillager()
         {
 
-            List<CardMetaCategory> list1 = new List<CardMetaCategory>();
-            list1.Add(CardMetaCategory.ChoiceNode);
-            list1.Add(CardMetaCategory.Rare);
+            List<CardMetaCategory> metaCategories = new List<CardMetaCategory>();
+            metaCategories.Add(CardMetaCategory.ChoiceNode);
+            metaCategories.Add(CardMetaCategory.Rare);
 
             byte[] PortraitTex = File.ReadAllBytes(Path.Combine(Info.Location.Replace("Minecards.dll", ""), "Artwork/Pillager.png"));
             Texture2D PortraitTexture = new Texture2D(2, 2);
@@ -1583,7 +1583,7 @@ namespace CardLoaderMod
             {
                 appearanceBehaviours.Add(PillagerBackground.CustomAppearance);
             }
-            _ = NewCard.Add("Pillager", "Pillager", 2, 3, list1, CardComplexity.Simple, CardTemple.Nature, "THE LOYAL PILLAGER. ITS CROSSBOW PROVES DEADLY FROM A DISTANCE.",
+            _ = NewCard.Add("Pillager", "Pillager", 2, 3, metaCategories, CardComplexity.Simple, CardTemple.Nature, "THE LOYAL PILLAGER. ITS CROSSBOW PROVES DEADLY FROM A DISTANCE.",
                 false, 2, 0, 0, null,
                  SpecialStatIcon.None, null, null, null, abilities, null, null, null, null, null, null, false, false,
                  appearanceBehaviours, PortraitTexture, null, null, null, PortraitEmissionTexture, null, null);
@@ -1593,9 +1593,9 @@ namespace CardLoaderMod
         void Skeleton()
         {
 
-            List<CardMetaCategory> list1 = new List<CardMetaCategory>();
-            list1.Add(CardMetaCategory.ChoiceNode);
-            list1.Add(CardMetaCategory.Rare);
+            List<CardMetaCategory> metaCategories = new List<CardMetaCategory>();
+            metaCategories.Add(CardMetaCategory.ChoiceNode);
+            metaCategories.Add(CardMetaCategory.Rare);
 
             byte[] PortraitTex = File.ReadAllBytes(Path.Combine(Info.Location.Replace("Minecards.dll", ""), "Artwork/Skeleton.png"));
             Texture2D PortraitTexture = new Texture2D(2, 2);
@@ -1617,7 +1617,7 @@ namespace CardLoaderMod
             }
             // This is registered under "SkeletonMinecraft". Lookups by "Skeleton" elsewhere in
             // this file use a different name.
-            _ = NewCard.Add("SkeletonMinecraft", "Skeleton", 1, 1, list1, CardComplexity.Simple, CardTemple.Nature, "THE FRAIL YET CUNNING SKELETON, ABLE TO PICK OFF VICTIMS FROM LONGER DISTANCES. ",
+            _ = NewCard.Add("SkeletonMinecraft", "Skeleton", 1, 1, metaCategories, CardComplexity.Simple, CardTemple.Nature, "THE FRAIL YET CUNNING SKELETON, ABLE TO PICK OFF VICTIMS FROM LONGER DISTANCES. ",
                 false, 0, 1, 0, null,
                  SpecialStatIcon.None, null, null, null, abilities, null, null, null, null, null, null, false, false,
                  appearanceBehaviours, PortraitTexture, null, null, null, PortraitEmissionTexture, null, null);
@@ -1627,9 +1627,9 @@ namespace CardLoaderMod
         void SkeletonJockey()
         {
 
-            List<CardMetaCategory> list1 = new List<CardMetaCategory>();
-            list1.Add(CardMetaCategory.ChoiceNode);
-            list1.Add(CardMetaCategory.Rare);
+            List<CardMetaCategory> metaCategories = new List<CardMetaCategory>();
+            metaCategories.Add(CardMetaCategory.ChoiceNode);
+            metaCategories.Add(CardMetaCategory.Rare);
 
             byte[] PortraitTex = File.ReadAllBytes(Path.Combine(Info.Location.Replace("Minecards.dll", ""), "Artwork/SkeletonJockey.png"));
             Texture2D PortraitTexture = new Texture2D(2, 2);
@@ -1650,7 +1650,7 @@ namespace CardLoaderMod
             {
                 appearanceBehaviours.Add(OverworldBackground.CustomAppearance);
             }
-            _ = NewCard.Add("SkeletonJockey", "Skeleton Jockey", 1, 2, list1, CardComplexity.Simple, CardTemple.Nature, "THE INSEPARABLE SKELETON JOCKEY. ITS SPIDER STEED GRANTS IT GREATER MOBILITY.",
+            _ = NewCard.Add("SkeletonJockey", "Skeleton Jockey", 1, 2, metaCategories, CardComplexity.Simple, CardTemple.Nature, "THE INSEPARABLE SKELETON JOCKEY. ITS SPIDER STEED GRANTS IT GREATER MOBILITY.",
                 false, 1, 1, 0, null,
                  SpecialStatIcon.None, null, null, null, abilities, null, null, null, null, null, null, false, false,
                  appearanceBehaviours, PortraitTexture, null, null, null, PortraitEmissionTexture, null, null);
@@ -1660,8 +1660,8 @@ namespace CardLoaderMod
         void SkeletonHorseman()
         {
 
-            List<CardMetaCategory> list1 = new List<CardMetaCategory>();
-            list1.Add(CardMetaCategory.TraderOffer);
+            List<CardMetaCategory> metaCategories = new List<CardMetaCategory>();
+            metaCategories.Add(CardMetaCategory.TraderOffer);
 
             byte[] PortraitTex = File.ReadAllBytes(Path.Combine(Info.Location.Replace("Minecards.dll", ""), "Artwork/SkeletonHorseman.png"));
             Texture2D PortraitTexture = new Texture2D(2, 2);
@@ -1682,7 +1682,7 @@ namespace CardLoaderMod
             {
                 appearanceBehaviours.Add(NetherBackground.CustomAppearance);
             }
-            _ = NewCard.Add("SkeletonHorseman", "Skeleton Horseman", 4, 2, list1, CardComplexity.Simple, CardTemple.Nature, "THE SKELETON HORSEMAN. ITS STEED MIRRORS IT'S OWN COMPOSITION, BONES ABSENT OF FLESH.",
+            _ = NewCard.Add("SkeletonHorseman", "Skeleton Horseman", 4, 2, metaCategories, CardComplexity.Simple, CardTemple.Nature, "THE SKELETON HORSEMAN. ITS STEED MIRRORS IT'S OWN COMPOSITION, BONES ABSENT OF FLESH.",
                 false, 0, 7, 0, null,
                  SpecialStatIcon.None, null, null, null, abilities, null, null, null, null, null, null, false, false,
                  appearanceBehaviours, PortraitTexture, null, null, null, PortraitEmissionTexture, null, null);
@@ -1692,9 +1692,9 @@ namespace CardLoaderMod
         void BigSlime()
         {
 
-            List<CardMetaCategory> list1 = new List<CardMetaCategory>();
-            list1.Add(CardMetaCategory.ChoiceNode);
-            list1.Add(CardMetaCategory.Rare);
+            List<CardMetaCategory> metaCategories = new List<CardMetaCategory>();
+            metaCategories.Add(CardMetaCategory.ChoiceNode);
+            metaCategories.Add(CardMetaCategory.Rare);
 
             byte[] PortraitTex = File.ReadAllBytes(Path.Combine(Info.Location.Replace("Minecards.dll", ""), "Artwork/Slime.png"));
             Texture2D PortraitTexture = new Texture2D(2, 2);
@@ -1714,7 +1714,7 @@ namespace CardLoaderMod
             {
                 appearanceBehaviours.Add(OverworldBackground.CustomAppearance);
             }
-            _ = NewCard.Add("BigSlime", "Slime", 1, 3, list1, CardComplexity.Simple, CardTemple.Nature, "THE VISCID SLIME. IT CLINGS TO LIFE BY SEPARATING UPON DEATH.",
+            _ = NewCard.Add("BigSlime", "Slime", 1, 3, metaCategories, CardComplexity.Simple, CardTemple.Nature, "THE VISCID SLIME. IT CLINGS TO LIFE BY SEPARATING UPON DEATH.",
                 false, 0, 4, 0, null,
                  SpecialStatIcon.None, null, null, null, abilities, null, null, null, null, null, null, false, false,
                  appearanceBehaviours, PortraitTexture, null, null, null, PortraitEmissionTexture, null, null);
@@ -1726,7 +1726,7 @@ namespace CardLoaderMod
 
             // MedSlime has no meta categories, so it is reached only by a BigSlime splitting. The
             // name "MedSlime" must match the Splitting lookup.
-            List<CardMetaCategory> list1 = new List<CardMetaCategory>();
+            List<CardMetaCategory> metaCategories = new List<CardMetaCategory>();
 
             byte[] PortraitTex = File.ReadAllBytes(Path.Combine(Info.Location.Replace("Minecards.dll", ""), "Artwork/MSlime.png"));
             Texture2D PortraitTexture = new Texture2D(2, 2);
@@ -1746,7 +1746,7 @@ namespace CardLoaderMod
             {
                 appearanceBehaviours.Add(OverworldBackground.CustomAppearance);
             }
-            _ = NewCard.Add("MedSlime", "Slime", 1, 2, list1, CardComplexity.Simple, CardTemple.Nature, "THE NOXIOUS SPIDER. IT'S EYES GLOW OMINOUSLY WHEN SHROUDED IN DARKNESS.",
+            _ = NewCard.Add("MedSlime", "Slime", 1, 2, metaCategories, CardComplexity.Simple, CardTemple.Nature, "THE NOXIOUS SPIDER. IT'S EYES GLOW OMINOUSLY WHEN SHROUDED IN DARKNESS.",
                 false, 0, 4, 0, null,
                  SpecialStatIcon.None, null, null, null, abilities, null, null, null, null, null, null, false, false,
                  appearanceBehaviours, PortraitTexture, null, null, null, PortraitEmissionTexture, null, null);
@@ -1758,7 +1758,7 @@ namespace CardLoaderMod
 
             // SmaSlime has no meta categories and no Splitting, so it is the end of the slime
             // chain.
-            List<CardMetaCategory> list1 = new List<CardMetaCategory>();
+            List<CardMetaCategory> metaCategories = new List<CardMetaCategory>();
 
             byte[] PortraitTex = File.ReadAllBytes(Path.Combine(Info.Location.Replace("Minecards.dll", ""), "Artwork/SSlime.png"));
             Texture2D PortraitTexture = new Texture2D(2, 2);
@@ -1777,7 +1777,7 @@ namespace CardLoaderMod
             {
                 appearanceBehaviours.Add(OverworldBackground.CustomAppearance);
             }
-            _ = NewCard.Add("SmaSlime", "Slime", 0, 1, list1, CardComplexity.Simple, CardTemple.Nature, "THE NOXIOUS SPIDER. IT'S EYES GLOW OMINOUSLY WHEN SHROUDED IN DARKNESS.",
+            _ = NewCard.Add("SmaSlime", "Slime", 0, 1, metaCategories, CardComplexity.Simple, CardTemple.Nature, "THE NOXIOUS SPIDER. IT'S EYES GLOW OMINOUSLY WHEN SHROUDED IN DARKNESS.",
                 false, 0, 4, 0, null,
                  SpecialStatIcon.None, null, null, null, abilities, null, null, null, null, null, null, false, false,
                  appearanceBehaviours, PortraitTexture, null, null, null, PortraitEmissionTexture, null, null);
@@ -1785,9 +1785,9 @@ namespace CardLoaderMod
         void Spider()
         {
 
-            List<CardMetaCategory> list1 = new List<CardMetaCategory>();
-            list1.Add(CardMetaCategory.ChoiceNode);
-            list1.Add(CardMetaCategory.Rare);
+            List<CardMetaCategory> metaCategories = new List<CardMetaCategory>();
+            metaCategories.Add(CardMetaCategory.ChoiceNode);
+            metaCategories.Add(CardMetaCategory.Rare);
 
             byte[] PortraitTex = File.ReadAllBytes(Path.Combine(Info.Location.Replace("Minecards.dll", ""), "Artwork/Spider.png"));
             Texture2D PortraitTexture = new Texture2D(2, 2);
@@ -1810,7 +1810,7 @@ namespace CardLoaderMod
             }
             // Spider is the only card here that passes its tribe list to NewCard.Add. The other
             // builders create a tribe list without passing it.
-            _ = NewCard.Add("Spider", "Spider", 1, 2, list1, CardComplexity.Simple, CardTemple.Nature, "THE NOXIOUS SPIDER. IT'S EYES GLOW OMINOUSLY WHEN SHROUDED IN DARKNESS.",
+            _ = NewCard.Add("Spider", "Spider", 1, 2, metaCategories, CardComplexity.Simple, CardTemple.Nature, "THE NOXIOUS SPIDER. IT'S EYES GLOW OMINOUSLY WHEN SHROUDED IN DARKNESS.",
                 false, 1, 0, 0, null,
                  SpecialStatIcon.None, tribes, null, null, abilities, null, null, null, null, null, null, false, false,
                  appearanceBehaviours, PortraitTexture, null, null, null, PortraitEmissionTexture, null, null);
@@ -1820,9 +1820,9 @@ namespace CardLoaderMod
         void Steve()
         {
 
-            List<CardMetaCategory> list1 = new List<CardMetaCategory>();
-            list1.Add(CardMetaCategory.ChoiceNode);
-            list1.Add(CardMetaCategory.Rare);
+            List<CardMetaCategory> metaCategories = new List<CardMetaCategory>();
+            metaCategories.Add(CardMetaCategory.ChoiceNode);
+            metaCategories.Add(CardMetaCategory.Rare);
 
             byte[] PortraitTex = File.ReadAllBytes(Path.Combine(Info.Location.Replace("Minecards.dll", ""), "Artwork/Steve.png"));
             Texture2D PortraitTexture = new Texture2D(2, 2);
@@ -1842,7 +1842,7 @@ namespace CardLoaderMod
             {
                 appearanceBehaviours.Add(SteveBackground.CustomAppearance);
             }
-            _ = NewCard.Add("Steve", "Steve", 1, 4, list1, CardComplexity.Simple, CardTemple.Nature, "STEVE. RESOURCEFUL AND CLEVER, THEY MANIPULATE TERRAIN WITH EASE.",
+            _ = NewCard.Add("Steve", "Steve", 1, 4, metaCategories, CardComplexity.Simple, CardTemple.Nature, "STEVE. RESOURCEFUL AND CLEVER, THEY MANIPULATE TERRAIN WITH EASE.",
                 false, 1, 0, 0, null,
                  SpecialStatIcon.None, null, null, null, abilities, null, null, null, null, null, null, false, false,
                  appearanceBehaviours, PortraitTexture, null, null, null, PortraitEmissionTexture, null, null);
@@ -1854,7 +1854,7 @@ namespace CardLoaderMod
 
             // Vex has no meta categories, so it enters play only through Draw Vex. The name "Vex"
             // must match the DrawVex lookup.
-            List<CardMetaCategory> list1 = new List<CardMetaCategory>();
+            List<CardMetaCategory> metaCategories = new List<CardMetaCategory>();
 
             byte[] PortraitTex = File.ReadAllBytes(Path.Combine(Info.Location.Replace("Minecards.dll", ""), "Artwork/Vex.png"));
             Texture2D PortraitTexture = new Texture2D(2, 2);
@@ -1871,7 +1871,7 @@ namespace CardLoaderMod
             {
                 appearanceBehaviours.Add(PillagerBackground.CustomAppearance);
             }
-            _ = NewCard.Add("Vex", "Vex", 2, 1, list1, CardComplexity.Simple, CardTemple.Nature, "Vex dude",
+            _ = NewCard.Add("Vex", "Vex", 2, 1, metaCategories, CardComplexity.Simple, CardTemple.Nature, "Vex dude",
                 false, 0, 0, 0, null,
                  SpecialStatIcon.None, null, null, null, abilities, null, null, null, null, null, null, false, false,
                  appearanceBehaviours, PortraitTexture, null, null, null, null, null, null);
@@ -1881,9 +1881,9 @@ namespace CardLoaderMod
         void Vindicator()
         {
 
-            List<CardMetaCategory> list1 = new List<CardMetaCategory>();
-            list1.Add(CardMetaCategory.Rare);
-            list1.Add(CardMetaCategory.ChoiceNode);
+            List<CardMetaCategory> metaCategories = new List<CardMetaCategory>();
+            metaCategories.Add(CardMetaCategory.Rare);
+            metaCategories.Add(CardMetaCategory.ChoiceNode);
 
             byte[] PortraitTex = File.ReadAllBytes(Path.Combine(Info.Location.Replace("Minecards.dll", ""), "Artwork/Vindicator.png"));
             Texture2D PortraitTexture = new Texture2D(2, 2);
@@ -1904,7 +1904,7 @@ namespace CardLoaderMod
             {
                 appearanceBehaviours.Add(PillagerBackground.CustomAppearance);
             }
-            _ = NewCard.Add("Vindicator", "Vindicator", 1, 5, list1, CardComplexity.Simple, CardTemple.Nature, "THE MERCILESS VINDICATOR. IT MARCHES FERVENTLY INTO BATTLE WHEN CALLED.",
+            _ = NewCard.Add("Vindicator", "Vindicator", 1, 5, metaCategories, CardComplexity.Simple, CardTemple.Nature, "THE MERCILESS VINDICATOR. IT MARCHES FERVENTLY INTO BATTLE WHEN CALLED.",
                 false, 2, 0, 0, null,
                  SpecialStatIcon.None, null, null, null, abilities, null, null, null, null, null, null, false, false,
                  appearanceBehaviours, PortraitTexture, null, null, null, PortraitEmissionTexture, null, null);
@@ -1914,9 +1914,9 @@ namespace CardLoaderMod
         void Wraith()
         {
 
-            List<CardMetaCategory> list1 = new List<CardMetaCategory>();
-            list1.Add(CardMetaCategory.ChoiceNode);
-            list1.Add(CardMetaCategory.Rare);
+            List<CardMetaCategory> metaCategories = new List<CardMetaCategory>();
+            metaCategories.Add(CardMetaCategory.ChoiceNode);
+            metaCategories.Add(CardMetaCategory.Rare);
 
             byte[] PortraitTex = File.ReadAllBytes(Path.Combine(Info.Location.Replace("Minecards.dll", ""), "Artwork/Wraith.png"));
             Texture2D PortraitTexture = new Texture2D(2, 2);
@@ -1938,7 +1938,7 @@ namespace CardLoaderMod
             {
                 appearanceBehaviours.Add(OverworldBackground.CustomAppearance);
             }
-            _ = NewCard.Add("Wraith", "Wraith", 2, 2, list1, CardComplexity.Simple, CardTemple.Nature, "The terrifying wraith. Opponents will always hesitate when going face to face with it.",
+            _ = NewCard.Add("Wraith", "Wraith", 2, 2, metaCategories, CardComplexity.Simple, CardTemple.Nature, "The terrifying wraith. Opponents will always hesitate when going face to face with it.",
                 false, 0, 4, 0, null,
                  SpecialStatIcon.None, null, null, null, abilities, null, null, null, null, null, null, false, false,
                  appearanceBehaviours, PortraitTexture, null, null, null, PortraitEmissionTexture, null, null);
@@ -1948,9 +1948,9 @@ namespace CardLoaderMod
         void Witch()
         {
 
-            List<CardMetaCategory> list1 = new List<CardMetaCategory>();
-            list1.Add(CardMetaCategory.ChoiceNode);
-            list1.Add(CardMetaCategory.Rare);
+            List<CardMetaCategory> metaCategories = new List<CardMetaCategory>();
+            metaCategories.Add(CardMetaCategory.ChoiceNode);
+            metaCategories.Add(CardMetaCategory.Rare);
 
             byte[] PortraitTex = File.ReadAllBytes(Path.Combine(Info.Location.Replace("Minecards.dll", ""), "Artwork/Witch.png"));
             Texture2D PortraitTexture = new Texture2D(2, 2);
@@ -1972,7 +1972,7 @@ namespace CardLoaderMod
             {
                 appearanceBehaviours.Add(WitchBackground.CustomAppearance);
             }
-            _ = NewCard.Add("Witch", "Witch", 2, 3, list1, CardComplexity.Simple, CardTemple.Nature, "The unpredictable witch. She heals herself while splashing an array of potions to use to her advantage.",
+            _ = NewCard.Add("Witch", "Witch", 2, 3, metaCategories, CardComplexity.Simple, CardTemple.Nature, "The unpredictable witch. She heals herself while splashing an array of potions to use to her advantage.",
                 false, 2, 0, 0, null,
                  SpecialStatIcon.None, null, null, null, abilities, null, null, null, null, null, null, false, false,
                  appearanceBehaviours, PortraitTexture, null, null, null, PortraitEmissionTexture, null, null);
@@ -1982,8 +1982,8 @@ namespace CardLoaderMod
         void Wither()
         {
 
-            List<CardMetaCategory> list1 = new List<CardMetaCategory>();
-            list1.Add(CardMetaCategory.TraderOffer);
+            List<CardMetaCategory> metaCategories = new List<CardMetaCategory>();
+            metaCategories.Add(CardMetaCategory.TraderOffer);
 
             byte[] PortraitTex = File.ReadAllBytes(Path.Combine(Info.Location.Replace("Minecards.dll", ""), "Artwork/Wither.png"));
             Texture2D PortraitTexture = new Texture2D(2, 2);
@@ -2007,7 +2007,7 @@ namespace CardLoaderMod
             }
             // The IceCube identifier names "Wither2", which Wither2 registers. The two names must
             // stay in sync.
-            _ = NewCard.Add("Wither", "The Wither", 3, 3, list1, CardComplexity.Simple, CardTemple.Nature, "Hell incarnate. Below is now above. ",
+            _ = NewCard.Add("Wither", "The Wither", 3, 3, metaCategories, CardComplexity.Simple, CardTemple.Nature, "Hell incarnate. Below is now above. ",
                 false, 0, 8, 0, null,
                  SpecialStatIcon.None, null, null, null, abilities, null, null, null, null, null, null, false, false,
                  appearanceBehaviours, PortraitTexture, null, null, null, PortraitEmissionTexture, null, null, null, new IceCubeIdentifier("Wither2", null), null);
@@ -2022,8 +2022,8 @@ namespace CardLoaderMod
         void Wither2()
         {
 
-            List<CardMetaCategory> list1 = new List<CardMetaCategory>();
-            list1.Add(CardMetaCategory.TraderOffer);
+            List<CardMetaCategory> metaCategories = new List<CardMetaCategory>();
+            metaCategories.Add(CardMetaCategory.TraderOffer);
 
             byte[] PortraitTex = File.ReadAllBytes(Path.Combine(Info.Location.Replace("Minecards.dll", ""), "Artwork/Wither.png"));
             Texture2D PortraitTexture = new Texture2D(2, 2);
@@ -2044,7 +2044,7 @@ namespace CardLoaderMod
             {
                 appearanceBehaviours.Add(NetherBackground.CustomAppearance);
             }
-            _ = NewCard.Add("Wither2", "The Wither", 3, 3, list1, CardComplexity.Simple, CardTemple.Nature, "Hell incarnate. Below is now above. ",
+            _ = NewCard.Add("Wither2", "The Wither", 3, 3, metaCategories, CardComplexity.Simple, CardTemple.Nature, "Hell incarnate. Below is now above. ",
                 false, 0, 8, 0, null,
                  SpecialStatIcon.None, null, null, null, abilities, null, null, null, null, null, null, false, false,
                  appearanceBehaviours, PortraitTexture, null, null, null, PortraitEmissionTexture, null, null);
@@ -2054,8 +2054,8 @@ namespace CardLoaderMod
         void WitherSkeleton()
         {
 
-            List<CardMetaCategory> list1 = new List<CardMetaCategory>();
-            list1.Add(CardMetaCategory.TraderOffer);
+            List<CardMetaCategory> metaCategories = new List<CardMetaCategory>();
+            metaCategories.Add(CardMetaCategory.TraderOffer);
 
             byte[] PortraitTex = File.ReadAllBytes(Path.Combine(Info.Location.Replace("Minecards.dll", ""), "Artwork/WitherSkeleton.png"));
             Texture2D PortraitTexture = new Texture2D(2, 2);
@@ -2076,7 +2076,7 @@ namespace CardLoaderMod
             {
                 appearanceBehaviours.Add(NetherBackground.CustomAppearance);
             }
-            _ = NewCard.Add("WitherSkeleton", "Wither Skeleton", 1, 4, list1, CardComplexity.Simple, CardTemple.Nature, "THE ASHEN WITHER SKELETON. ITS DECREPIT TOUCH SPREADS ROT AND DECAY TO ITS VICTIMS.",
+            _ = NewCard.Add("WitherSkeleton", "Wither Skeleton", 1, 4, metaCategories, CardComplexity.Simple, CardTemple.Nature, "THE ASHEN WITHER SKELETON. ITS DECREPIT TOUCH SPREADS ROT AND DECAY TO ITS VICTIMS.",
                 false, 0, 4, 0, null,
                  SpecialStatIcon.None, null, null, null, abilities, null, null, null, null, null, null, false, false,
                  appearanceBehaviours, PortraitTexture, null, null, null, PortraitEmissionTexture, null, null);
@@ -2086,9 +2086,9 @@ namespace CardLoaderMod
         void Zombie()
         {
 
-            List<CardMetaCategory> list1 = new List<CardMetaCategory>();
-            list1.Add(CardMetaCategory.Rare);
-            list1.Add(CardMetaCategory.ChoiceNode);
+            List<CardMetaCategory> metaCategories = new List<CardMetaCategory>();
+            metaCategories.Add(CardMetaCategory.Rare);
+            metaCategories.Add(CardMetaCategory.ChoiceNode);
 
             byte[] PortraitTex = File.ReadAllBytes(Path.Combine(Info.Location.Replace("Minecards.dll", ""), "Artwork/Zombie.png"));
             Texture2D PortraitTexture = new Texture2D(2, 2);
@@ -2110,7 +2110,7 @@ namespace CardLoaderMod
                 appearanceBehaviours.Add(OverworldBackground.CustomAppearance);
             }
             // This is registered under "ZombieMC", not "Zombie".
-            _ = NewCard.Add("ZombieMC", "Zombie", 1, 3, list1, CardComplexity.Simple, CardTemple.Nature, "THE SHAMBLING ZOMBIE. ITS ROTTEN FLESH EMITS A FOUL ODOR.",
+            _ = NewCard.Add("ZombieMC", "Zombie", 1, 3, metaCategories, CardComplexity.Simple, CardTemple.Nature, "THE SHAMBLING ZOMBIE. ITS ROTTEN FLESH EMITS A FOUL ODOR.",
                 false, 1, 0, 0, null,
                  SpecialStatIcon.None, null, null, null, abilities, null, null, null, null, null, null, false, false,
                  appearanceBehaviours, PortraitTexture, null, null, null, PortraitEmissionTexture, null, null);
@@ -2120,8 +2120,8 @@ namespace CardLoaderMod
         void ZPigman()
         {
 
-            List<CardMetaCategory> list1 = new List<CardMetaCategory>();
-            list1.Add(CardMetaCategory.TraderOffer);
+            List<CardMetaCategory> metaCategories = new List<CardMetaCategory>();
+            metaCategories.Add(CardMetaCategory.TraderOffer);
 
             byte[] PortraitTex = File.ReadAllBytes(Path.Combine(Info.Location.Replace("Minecards.dll", ""), "Artwork/ZPigman.png"));
             Texture2D PortraitTexture = new Texture2D(2, 2);
@@ -2142,7 +2142,7 @@ namespace CardLoaderMod
             {
                 appearanceBehaviours.Add(NetherBackground.CustomAppearance);
             }
-            _ = NewCard.Add("ZPigman", "Zombie Pigman", 2, 2, list1, CardComplexity.Simple, CardTemple.Nature, "The vile pigman. To provoke it is to start a war.",
+            _ = NewCard.Add("ZPigman", "Zombie Pigman", 2, 2, metaCategories, CardComplexity.Simple, CardTemple.Nature, "The vile pigman. To provoke it is to start a war.",
                 false, 1, 3, 0, null,
                  SpecialStatIcon.None, null, null, null, abilities, null, null, null, null, null, null, false, false,
                  appearanceBehaviours, PortraitTexture, null, null, null, PortraitEmissionTexture, null, null);
@@ -2152,8 +2152,8 @@ namespace CardLoaderMod
         void Pig()
         {
 
-            List<CardMetaCategory> list1 = new List<CardMetaCategory>();
-            list1.Add(CardMetaCategory.ChoiceNode);
+            List<CardMetaCategory> metaCategories = new List<CardMetaCategory>();
+            metaCategories.Add(CardMetaCategory.ChoiceNode);
 
             byte[] PortraitTex = File.ReadAllBytes(Path.Combine(Info.Location.Replace("Minecards.dll", ""), "Artwork/Pig.png"));
             Texture2D PortraitTexture = new Texture2D(2, 2);
@@ -2173,7 +2173,7 @@ namespace CardLoaderMod
             {
                 appearanceBehaviours.Add(OverworldBackground.CustomAppearance);
             }
-            _ = NewCard.Add("Pig", "Pig", 0, 2, list1, CardComplexity.Simple, CardTemple.Nature, "THE HUMBLE PIG. IT WANDERS THE MEADOWS WITHOUT A CARE.",
+            _ = NewCard.Add("Pig", "Pig", 0, 2, metaCategories, CardComplexity.Simple, CardTemple.Nature, "THE HUMBLE PIG. IT WANDERS THE MEADOWS WITHOUT A CARE.",
                 false, 0, 1, 0, null,
                  SpecialStatIcon.None, null, null, null, abilities, null, null, null, null, null, null, false, false,
                  appearanceBehaviours, PortraitTexture, null, null, null, PortraitEmissionTexture, null, null);
