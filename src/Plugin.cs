@@ -310,7 +310,7 @@ namespace CardLoaderMod
                 CardSlot destination = (movingLeft ? toLeft : toRight);
                 bool destinationValid = movingLeft ? toLeftValid : toRightValid;
                 yield return StartCoroutine(this.MoveToSlot(destination, destinationValid));
-                if (destination != null & destinationValid)
+                if (destination != null && destinationValid)
                 {
                     yield return base.PreSuccessfulTriggerSequence();
                     yield return LearnAbility(0.0f);
@@ -325,7 +325,7 @@ namespace CardLoaderMod
                 // the move fails.
                 Card.RenderInfo.SetAbilityFlipped(this.Ability, this.movingLeft);
                 Card.RenderInfo.flippedPortrait = (this.movingLeft && Card.Info.flipPortraitForStrafe);
-                if (destination != null & destinationValid)
+                if (destination != null && destinationValid)
                 {
                     // Every successful move adds another +1 attack modification, so attack keeps
                     // climbing. Example: three moves on a base-1 card give attack 4.
@@ -338,7 +338,6 @@ namespace CardLoaderMod
                     yield return Singleton<BoardManager>.Instance.AssignCardToSlot(Card, destination, 0.1f, null, true);
                     yield return this.PostSuccessfulMoveSequence(oldSlot);
                     yield return new WaitForSeconds(0.25f);
-                    oldSlot = null;
                 }
                 else
                 {
@@ -385,12 +384,12 @@ namespace CardLoaderMod
                 {
                     // Random.Range with int arguments excludes the upper bound, so the index is
                     // always within 0 to Count - 1.
-                    int randSlot = UnityEngine.Random.Range(0, (int)playerslots.Count);
+                    int randSlot = UnityEngine.Random.Range(0, playerslots.Count);
                     CardSlot toDestination = playerslots[randSlot];
                     // The move happens only if the chosen slot is empty. Picking an occupied slot,
                     // including the card's own slot, means no teleport that turn.
                     bool toDestinationValid = toDestination != null && toDestination.Card == null;
-                    if (playerslots[randSlot] != null & toDestinationValid)
+                    if (playerslots[randSlot] != null && toDestinationValid)
                     {
                         Singleton<ViewManager>.Instance.SwitchToView(View.Board, false, true);
                         yield return new WaitForSeconds(0.1f);
@@ -447,14 +446,14 @@ namespace CardLoaderMod
                 // With only one free side, a second copy goes into the dying card's own slot, so
                 // the split still yields two cards. Example: the left slot is free and the right
                 // is occupied, so one card spawns on the left and one in the original slot.
-                if (onlyLeftValid | onlyRightValid)
+                if (onlyLeftValid || onlyRightValid)
                 {
                     yield return new WaitForSeconds(0.1f);
                     yield return SpawnCardOnSlot(base.Card.slot);
                 }
                 // When at least one side spawned, the ability counts as learned and the
                 // blocked-on-both-sides dialogue is skipped.
-                if (toLeftValid | toRightValid)
+                if (toLeftValid || toRightValid)
                 {
                     yield return base.LearnAbility(0f);
                     yield break;
@@ -475,11 +474,11 @@ namespace CardLoaderMod
             public static CardInfo GetDefaultSplit(CardInfo info)
             {
                 CardInfo card = info.Clone() as CardInfo;
-                CardModificationInfo mod = new CardModificationInfo(1, 2);
-                // card.Health / 2 is integer division, so the result is already floored before the
-                // cast. Health 5 gives 2, so the clone has 5 - 2 = 3 health.
-                int health = (int)(System.Math.Floor((double)(float)(card.Health / 2)));
-                int attack = (int)(System.Math.Floor((double)(float)(card.Attack / 2)));
+                CardModificationInfo mod;
+                // card.Health / 2 is integer division, so the result is floored. Health 5 gives 2,
+                // so the clone has 5 - 2 = 3 health.
+                int health = card.Health / 2;
+                int attack = card.Attack / 2;
                 // A card with more than 1 health loses half its health. A card with 1 health
                 // cannot be halved, so it loses half its attack instead. Example: attack 3 becomes
                 // 3 - 1 = 2, and attack 1 becomes 1 - 0 = 1.
@@ -510,7 +509,7 @@ namespace CardLoaderMod
                     // The clone is built from the registered card looked up by name, not from the
                     // dying instance. Mods the instance had picked up are therefore not carried
                     // over to the halves.
-                    yield return Singleton<BoardManager>.Instance.CreateCardInSlot(GetDefaultSplit(CardLoader.GetCardByName((base.Card.Info).name)), slot, 0.15f, true);
+                    yield return Singleton<BoardManager>.Instance.CreateCardInSlot(GetDefaultSplit(CardLoader.GetCardByName(base.Card.Info.name)), slot, 0.15f, true);
                     yield break;
                 }
                 yield return Singleton<BoardManager>.Instance.CreateCardInSlot(CardLoader.GetCardByName(this.SpawnedCardId), slot, 0.15f, true);
@@ -546,7 +545,7 @@ namespace CardLoaderMod
                     yield return new WaitForSeconds(0.1f);
                     yield return SpawnCardOnSlot(toRight);
                 }
-                if (toLeftValid | toRightValid)
+                if (toLeftValid || toRightValid)
                 {
                     yield return base.LearnAbility(0f);
                     yield break;
@@ -633,8 +632,7 @@ namespace CardLoaderMod
                 // The heal is 1 point and only when damage has been taken, so it never exceeds the
                 // card's maximum health. The trigger and learn steps run even when nothing is
                 // healed.
-                bool flag = Card.Status.damageTaken > 0;
-                if (flag)
+                if (Card.Status.damageTaken > 0)
                 {
                     Card.HealDamage(1);
                 }
@@ -684,12 +682,10 @@ namespace CardLoaderMod
                 // SkipNextTurn is set before the dialogue, so the skip holds even if the line is
                 // dismissed early.
                 Singleton<TurnManager>.Instance.opponent.SkipNextTurn = true;
-                {
-                    // The dialogue is started as a separate coroutine on the TextDisplayer and not
-                    // awaited. The 0.55 s wait lets it appear before resolution continues.
-                    Singleton<TextDisplayer>.Instance.StartCoroutine(Singleton<TextDisplayer>.Instance.ShowUntilInput("I'll pass my next turn.", -0.65f, 0.4f, Emotion.Neutral, TextDisplayer.LetterAnimation.None, DialogueEvent.Speaker.Single, null, true));
-                    yield return new WaitForSeconds(0.55f);
-                }
+                // The dialogue is started as a separate coroutine on the TextDisplayer and not
+                // awaited. The 0.55 s wait lets it appear before resolution continues.
+                Singleton<TextDisplayer>.Instance.StartCoroutine(Singleton<TextDisplayer>.Instance.ShowUntilInput("I'll pass my next turn.", -0.65f, 0.4f, Emotion.Neutral, TextDisplayer.LetterAnimation.None, DialogueEvent.Speaker.Single, null, true));
+                yield return new WaitForSeconds(0.55f);
             }
         }
         /// <summary>
@@ -890,7 +886,7 @@ namespace CardLoaderMod
             {
                 // The view switches only when it is not already on the draw view, which avoids the
                 // extra pauses.
-                if (!(Singleton<ViewManager>.Instance.CurrentView == this.DrawCardView))
+                if (Singleton<ViewManager>.Instance.CurrentView != this.DrawCardView)
                 {
                     yield return new WaitForSeconds(0.2f);
                     Singleton<ViewManager>.Instance.SwitchToView(this.DrawCardView, false, false);
