@@ -2180,7 +2180,7 @@ namespace CardLoaderMod
         /// This field initializer runs when the instance is constructed, before Awake, so PatchAll
         /// at the top of Awake always has an instance to use.
         /// </summary>
-        private Harmony harmony = new Harmony("renvitix.inscryption.Minecards");
+        private Harmony harmony = new Harmony(PluginGuid);
 
         /// <summary>
         /// Each Create method registers an ability with its rulebook text and icon, then stores the
