@@ -215,44 +215,35 @@ namespace CardLoaderMod
             {
                 CardSlot onLeft = BoardManager.Instance.GetAdjacent(base.Card.slot, true);
                 CardSlot onRight = BoardManager.Instance.GetAdjacent(base.Card.slot, false);
-                // Each neighbour gets a modification object of its own.
-                CardModificationInfo mod = new CardModificationInfo();
 
                 // Only neighbours carrying Crystal Conjurer are healed. Other adjacent cards are
                 // ignored.
                 if (onRight != null && onRight.Card != null && onRight.Card.HasAbility(CrystalConjurer.ability))
                 {
-                    mod.healthAdjustment = 2;
                     // The heal is capped at the missing health. Missing 2 or more gives +2,
                     // missing exactly 1 gives +1, and a card at full health is left unchanged.
                     if (onRight.Card.MaxHealth - onRight.Card.Health > 1)
                     {
-                        mod.healthAdjustment = 2;
-                        onRight.Card.HealDamage(mod.healthAdjustment);
+                        onRight.Card.HealDamage(2);
                         onRight.Card.RenderCard();
                     }
                     else if (onRight.Card.MaxHealth - onRight.Card.Health == 1)
                     {
-                        mod.healthAdjustment = 1;
-                        onRight.Card.HealDamage(mod.healthAdjustment);
+                        onRight.Card.HealDamage(1);
                         onRight.Card.RenderCard();
                     }
                 }
 
-                mod = new CardModificationInfo();
                 if (onLeft != null && onLeft.Card != null && onLeft.Card.HasAbility(CrystalConjurer.ability))
                 {
-                    mod.healthAdjustment = 2;
                     if (onLeft.Card.MaxHealth - onLeft.Card.Health > 1)
                     {
-                        mod.healthAdjustment = 2;
-                        onLeft.Card.HealDamage(mod.healthAdjustment);
+                        onLeft.Card.HealDamage(2);
                         onLeft.Card.RenderCard();
                     }
                     else if (onLeft.Card.MaxHealth - onLeft.Card.Health == 1)
                     {
-                        mod.healthAdjustment = 1;
-                        onLeft.Card.HealDamage(mod.healthAdjustment);
+                        onLeft.Card.HealDamage(1);
                         onLeft.Card.RenderCard();
                     }
                 }
